@@ -2,7 +2,6 @@
 using System;
 
 
-using Infragistics.Win.UltraWinTree;
 
 #endregion
 
@@ -62,6 +61,53 @@ namespace Core.RallaNex.Client.UIM.comm
         }
     }
 
+    public class OutlookBar : System.Windows.Forms.Panel
+    {
+        private int buttonHeight;
+        private int selectedBand;
+
+        public OutlookBar()
+        {
+            buttonHeight = 25;
+            selectedBand = 0;
+        }
+
+        /// <summary>
+        /// Bands stand one under another, each showing its caption button; only the chosen band
+        /// shows its content, in the room the buttons leave.
+        /// </summary>
+        public void SelectBand(int index)
+        {
+            selectedBand = index;
+            int contentHeight = this.ClientSize.Height - this.Controls.Count * buttonHeight;
+            int top = 0;
+            for (int i = 0; i < this.Controls.Count; i++)
+            {
+                BandPanel band = (BandPanel)this.Controls[i];
+                System.Windows.Forms.Control button = band.Controls[0];
+                System.Windows.Forms.Control content = band.Controls[1];
+                button.Location = new System.Drawing.Point(0, 0);
+                button.Size = new System.Drawing.Size(this.ClientSize.Width, buttonHeight);
+                content.Location = new System.Drawing.Point(0, buttonHeight);
+                content.Size = new System.Drawing.Size(this.ClientSize.Width, contentHeight);
+                content.Visible = i == index;
+                band.Location = new System.Drawing.Point(0, top);
+                band.Size = new System.Drawing.Size(this.ClientSize.Width, buttonHeight + (i == index ? contentHeight : 0));
+                top += band.Height;
+            }
+        }
+
+        public void AddBand(string caption, ContentPanel content, System.EventHandler onClickEvent)
+        {
+            content.outlookBar = this;
+            int index = this.Controls.Count;
+            BandPanel bandPanel = new BandPanel(caption, content, new BandTagInfo(this, index), onClickEvent);
+            this.Controls.Add(bandPanel);
+            // The first band is selected; a later one keeps the selection and is laid out below it.
+            SelectBand(selectedBand);
+        }
+    }
+
     public abstract class ContentPanel : System.Windows.Forms.Panel
     {
         public OutlookBar outlookBar;
@@ -108,6 +154,19 @@ namespace Core.RallaNex.Client.UIM.comm
             colLabel.Click += onClickEvent;
             colLabel.Tag = btn;
             this.Controls.Add(colLabel);
+        }
+    }
+
+    class PanelIcon : System.Windows.Forms.PictureBox
+    {
+        public PanelIcon(IconPanel parent, System.Drawing.Image image, int index, System.EventHandler onClickEvent)
+        {
+            this.Image = image;
+            this.Visible = true;
+            this.Size = image.Size;
+            this.Location = new System.Drawing.Point((parent.Size.Width - image.Size.Width) / 2, parent.Margin + index * parent.IconSpacing);
+            this.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.Click += onClickEvent;
         }
     }
 

@@ -1,5 +1,4 @@
 using System;
-using System.CA06.GUI;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
