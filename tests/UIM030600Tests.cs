@@ -85,8 +85,9 @@ namespace UIM.Tests
             this.Open("1");
             this.Query("", "");
             this.SearchCoils();
-            string summary = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
-            string detail = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            string summary = Path.Combine(folder, "summary.xls");
+            string detail = Path.Combine(folder, "detail.xls");
 
             List<string> messages = Ui.Answer(() => this.form.ToolBar_Click(null, "Export"), summary);
             messages.AddRange(Ui.Answer(() => Ui.Find<Button>(this.form, "button1").PerformClick(), detail));

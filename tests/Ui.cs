@@ -64,6 +64,7 @@ namespace UIM.Tests
         public static List<string> Answer(Action action, string fileName = null)
         {
             List<string> messages = new List<string>();
+            int dialogTicks = 0;
             Timer timer = new Timer();
             timer.Interval = 200;
             timer.Tick += (sender, e) =>
@@ -75,8 +76,10 @@ namespace UIM.Tests
                         messages.Add((string)Field(open, "msgbox_text"));
                         open.Close();
                     }
-                    else if (open.GetType().Name == "DialogForm")
+                    else if (open.GetType().Name == "DialogForm" && ++dialogTicks >= 5)
                     {
+                        // Accepted once Mono's dialog has listed its folder: closing it while its
+                        // worker thread still lists the folder can deadlock.
                         object dialog = Field(open, "owner");
                         ((ComboBox)Field(dialog, "fileNameComboBox")).Text = fileName;
                         ((Button)Field(dialog, "openSaveButton")).PerformClick();

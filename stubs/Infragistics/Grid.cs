@@ -96,7 +96,10 @@ namespace Infragistics.Win.UltraWinGrid
                     if (bandColumn != null)
                     {
                         caption = bandColumn.Header.Caption;
-                        column.Width = bandColumn.RowLayoutColumnInfo.PreferredCellSize.Width > 0 ? bandColumn.RowLayoutColumnInfo.PreferredCellSize.Width : column.Width;
+                        if (bandColumn.RowLayoutColumnInfo.PreferredCellSize.Width > 0)
+                        {
+                            column.Width = bandColumn.RowLayoutColumnInfo.PreferredCellSize.Width;
+                        }
                     }
                 }
                 if (string.IsNullOrEmpty(caption) && table != null && table.Columns.Contains(column.DataPropertyName))
