@@ -49,7 +49,7 @@ namespace UIM.UIM02
         /// </summary>
         private DataTable SizeDetail(string line, string lowThk, string highThk, string date)
         {
-            DateTime day = DateTime.ParseExact(date, "yyyyMMdd", CultureInfo.InvariantCulture);
+            DateTime day = Day(date);
             DataTable result = new DataTable();
             result.Columns.Add("SPEC_STL_GRD");
             result.Columns.Add("PRODUCT_NAME");
@@ -102,13 +102,13 @@ namespace UIM.UIM02
         /// </summary>
         private DataTable CoilDetail(string line, string startDate, string endDate, string grade)
         {
+            DateTime start = startDate == "" ? DateTime.MinValue : Day(startDate);
+            DateTime end = endDate == "" ? DateTime.MaxValue : Day(endDate);
             DataTable result = this.coils.Clone();
             foreach (DataRow coil in this.coils.Rows)
             {
                 DateTime made = MadeOn(coil);
-                if (coil["LINE"].ToString() == line
-                    && (startDate == "" || made >= DateTime.ParseExact(startDate, "yyyyMMdd", CultureInfo.InvariantCulture))
-                    && (endDate == "" || made <= DateTime.ParseExact(endDate, "yyyyMMdd", CultureInfo.InvariantCulture))
+                if (coil["LINE"].ToString() == line && made >= start && made <= end
                     && (grade == "" || coil["SPEC_STL_GRD"].ToString() == grade))
                 {
                     result.ImportRow(coil);
@@ -116,6 +116,11 @@ namespace UIM.UIM02
             }
             return result.DefaultView.ToTable(false, "C_COIL_NO", "SPEC_STL_GRD", "OLD_SAMPL_NO", "MILL_DTIME",
                 "COIL_THK", "COIL_WTH", "ENT_COIL_WGT", "COIL_WGT");
+        }
+
+        private static DateTime Day(string date)
+        {
+            return DateTime.ParseExact(date, "yyyyMMdd", CultureInfo.InvariantCulture);
         }
 
         private static DateTime MadeOn(DataRow coil)
