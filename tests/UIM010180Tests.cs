@@ -84,19 +84,29 @@ namespace UIM.Tests
             Assert.Empty(this.Grid(1).Rows);
         }
 
+        /// <summary>
+        /// Checks the first full origin row and the first free row of the target grid, then clicks
+        /// the arrow; returns the message that it showed, or "".
+        /// </summary>
+        private string Move(int toGrid, string pictureBox, out int from, out int to)
+        {
+            from = this.FindRow(1, true);
+            to = this.FindRow(toGrid, false);
+            Ui.ClickRow(this.Grid(1), from);
+            Ui.ClickRow(this.Grid(toGrid), to);
+            return this.Click(pictureBox);
+        }
+
         [Fact]
         public void TheFirstArrowMovesACoilFromOriginToTemporary()
         {
             this.ChooseArea(1, 0);
             this.ChooseArea(2, 1);
-            int from = this.FindRow(1, true);
-            int to = this.FindRow(2, false);
-            string coil = this.Cell(1, from, "COIL_NO");
-            Ui.ClickRow(this.Grid(1), from);
-            Ui.ClickRow(this.Grid(2), to);
-            Assert.Equal("TRUE", this.Cell(1, from, "CHK"));
+            int from, to;
+            string coil = this.Cell(1, this.FindRow(1, true), "COIL_NO");
 
-            Assert.Equal("", this.Click("pictureBox1"));
+            Assert.Equal("", this.Move(2, "pictureBox1", out from, out to));
+            Assert.Equal("TRUE", this.Cell(1, from, "CHK"));
             Assert.Equal("", this.Cell(1, from, "COIL_NO"));
             Assert.Equal(coil, this.Cell(2, to, "COIL_NO"));
         }
@@ -120,13 +130,10 @@ namespace UIM.Tests
         {
             this.ChooseArea(1, 0);
             this.ChooseArea(3, 2);
-            int from = this.FindRow(1, true);
-            int to = this.FindRow(3, false);
-            string coil = this.Cell(1, from, "COIL_NO");
-            string slot = this.Cell(3, to, "CUR_LOAD_LOC");
-            Ui.ClickRow(this.Grid(1), from);
-            Ui.ClickRow(this.Grid(3), to);
-            Assert.Equal("", this.Click("pictureBox3"));
+            int from, to;
+            string coil = this.Cell(1, this.FindRow(1, true), "COIL_NO");
+            string slot = this.Cell(3, this.FindRow(3, false), "CUR_LOAD_LOC");
+            Assert.Equal("", this.Move(3, "pictureBox3", out from, out to));
 
             this.form.ToolBar_Click(null, "Save");
             Assert.Equal("", this.Cell(1, from, "COIL_NO"));

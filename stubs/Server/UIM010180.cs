@@ -52,14 +52,8 @@ namespace UIM
 
         public string queryLoadLoc(string coilNo)
         {
-            foreach (DataRow slot in this.yard.Tables["SLOT"].Rows)
-            {
-                if (coilNo != "" && slot["COIL_NO"].ToString() == coilNo)
-                {
-                    return slot["SLOT"].ToString();
-                }
-            }
-            return "";
+            DataRow slot = coilNo == "" ? null : this.FindSlot("COIL_NO", coilNo);
+            return slot == null ? "" : slot["SLOT"].ToString();
         }
 
         /// <summary>
@@ -80,14 +74,24 @@ namespace UIM
 
         private DataRow Slot(string code)
         {
+            DataRow slot = this.FindSlot("SLOT", code);
+            if (slot == null)
+            {
+                throw new ArgumentException("没有这个垛位: " + code);
+            }
+            return slot;
+        }
+
+        private DataRow FindSlot(string column, string value)
+        {
             foreach (DataRow slot in this.yard.Tables["SLOT"].Rows)
             {
-                if (slot["SLOT"].ToString() == code)
+                if (slot[column].ToString() == value)
                 {
                     return slot;
                 }
             }
-            throw new ArgumentException("没有这个垛位: " + code);
+            return null;
         }
 
         private List<DataRow> Slots(string areaText)
