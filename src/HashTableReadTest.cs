@@ -91,8 +91,8 @@ namespace Core.RallaNex.Client.UIM
                 if (obj.GetType().ToString() == "System.Collections.ArrayList")
                 {
                     ArrayList list = (ArrayList)obj;
-                    // An index outside 0..Count-1 throws. The catch below then returns null, so
-                    // callers only ever see null on failure.
+                    // An index outside 0..Count-1 throws. The catch below passes it on with its
+                    // reason.
                     if (i >= list.Count || i < 0)
                     {
                         Exception ex = new Exception("(0)");
@@ -100,7 +100,7 @@ namespace Core.RallaNex.Client.UIM
                         throw ex;
                     }
                     object hastbin= list[i];//得到层级
-                    // An element that is not a Hashtable fails the cast and also ends as null.
+                    // An element that is not a Hashtable fails the cast and is passed on too.
                     outputhas = (Hashtable)hastbin;
                     return outputhas;
 
@@ -116,8 +116,8 @@ namespace Core.RallaNex.Client.UIM
             {
                 string str = "error" + exc.ToString();
                 Exception outexc = new Exception(str);
+                throw outexc;
             }
-            return null;
         }
         /// <summary>
         /// 转换函数-不考虑异常

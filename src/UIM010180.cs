@@ -1285,6 +1285,7 @@ namespace Core.RallaNex.Client.UIM
             if(ultraComboEditor1.Value != null)
             {
                 dataSet1.Tables[0].Clear();
+                selectedIndex1 = -1;
                 // The query is passed the editor's displayed text, not the AREA_NO data value. The
                 // drop-down also accepts typed text.
                 ExecuteQueryToDataTable(new CoreClientParam {ServerName = "UIM.UIM010180", MethodName = "queryYardCoils",
@@ -1312,6 +1313,7 @@ namespace Core.RallaNex.Client.UIM
             if(ultraComboEditor2.Value != null)
             {
                 dataSet2.Tables[0].Clear();
+                selectedIndex2 = -1;
                 ExecuteQueryToDataTable(new CoreClientParam {ServerName = "UIM.UIM010180", MethodName = "queryYardCoils",
                     ServerParams = new Object[] {ultraComboEditor2.Text},
                     SourceDataTable = dataSet2.Tables[0]}, CoreInvokeType.InvokeByServer);
@@ -1329,6 +1331,7 @@ namespace Core.RallaNex.Client.UIM
             if(ultraComboEditor3.Value != null)
             {
                 dataSet3.Tables[0].Clear();
+                selectedIndex3 = -1;
                 ExecuteQueryToDataTable(new CoreClientParam {ServerName = "UIM.UIM010180", MethodName = "queryYardCoils",
                     ServerParams = new Object[] {ultraComboEditor3.Text},
                     SourceDataTable = dataSet3.Tables[0]}, CoreInvokeType.InvokeByServer);

@@ -60,8 +60,8 @@ namespace UIM.Tests
         {
             ArrayList list = new ArrayList { new Hashtable() };
             Assert.StartsWith("error!\nSystem.InvalidCastException", HashTableReadTest.WhatinIt(new Hashtable()));
-            Assert.Null(HashTableReadTest.GetHastabinArray(new Hashtable(), 0));
-            Assert.Null(HashTableReadTest.GetHastabinArray(list, 1));
+            Assert.Contains("(-1)", Assert.Throws<Exception>(() => HashTableReadTest.GetHastabinArray(new Hashtable(), 0)).Message);
+            Assert.Contains("(0)", Assert.Throws<Exception>(() => HashTableReadTest.GetHastabinArray(list, 1)).Message);
             Assert.Null(HashTableReadTest.GetHastabinArrayNoEx(list, -1));
 
             Hashtable nested = new Hashtable { { "AREA_NO", new Hashtable { { "value", "03" } } } };

@@ -77,11 +77,16 @@ namespace UIM.Tests
         [Fact]
         public void ChoosingAnAreaFillsThatGridWithItsSlots()
         {
+            this.ChooseArea(3, 0);
+            Ui.ClickRow(this.Grid(3), 10);
             this.ChooseArea(3, 2);
-            Assert.Equal(12, this.Grid(3).Rows.Count);
+            Assert.Equal(6, this.Grid(3).Rows.Count);
             Assert.Equal("5-05A-001", this.Cell(3, 0, "CUR_LOAD_LOC"));
             Assert.Equal("FALSE", this.Cell(3, 0, "CHK"));
             Assert.Empty(this.Grid(1).Rows);
+
+            Ui.ClickRow(this.Grid(3), 0);
+            Assert.Equal("TRUE", this.Cell(3, 0, "CHK"));
         }
 
         /// <summary>

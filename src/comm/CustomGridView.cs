@@ -145,6 +145,8 @@ namespace Core.RallaNex.Client.UIM.comm
                             p = new Pen(Color.Red, 3);
                             r.DrawRectangle(p, rect);
                         }
+                        p.Dispose();
+                        r.Dispose();
                         color = !color;
 
                         System.Threading.Thread.Sleep(200);
